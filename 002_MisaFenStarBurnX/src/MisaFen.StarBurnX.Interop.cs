@@ -76,6 +76,18 @@ namespace MisaFen.StarBurnX
 	public delegate void IImageBurnerEvents_OnTestWriteDisabledEventHandler();
 
 	/// <summary>
+	/// Managed events of IImageBurnerEvents, with the handler types declared above.
+	/// </summary>
+	public interface IImageBurnerEvents_Event
+	{
+		event IImageBurnerEvents_OnProgressEventHandler OnProgress;
+
+		event IImageBurnerEvents_OnBufferEventHandler OnBuffer;
+
+		event IImageBurnerEvents_OnTestWriteDisabledEventHandler OnTestWriteDisabled;
+	}
+
+	/// <summary>
 	/// Session collection exposed only through enumeration; deriving from IEnumerable lets foreach
 	/// walk it.
 	/// </summary>
@@ -161,6 +173,18 @@ namespace MisaFen.StarBurnX
 	public delegate void ISuperVideoCdBurnerEvents_OnTestWriteDisabledEventHandler();
 
 	/// <summary>
+	/// Managed events of ISuperVideoCdBurnerEvents, with the handler types declared above.
+	/// </summary>
+	public interface ISuperVideoCdBurnerEvents_Event
+	{
+		event ISuperVideoCdBurnerEvents_OnProgressEventHandler OnProgress;
+
+		event ISuperVideoCdBurnerEvents_OnBufferEventHandler OnBuffer;
+
+		event ISuperVideoCdBurnerEvents_OnTestWriteDisabledEventHandler OnTestWriteDisabled;
+	}
+
+	/// <summary>
 	/// Track collection shaped like ISessions: only enumeration is declared, through the same
 	/// DispId -4 marshaling.
 	/// </summary>
@@ -220,6 +244,26 @@ namespace MisaFen.StarBurnX
 	public delegate void IVideoCdBurnerEvents_OnTestWriteDisabledEventHandler();
 
 	/// <summary>
+	/// Managed events of IVideoCdBurnerEvents, with the handler types declared above.
+	/// </summary>
+	public interface IVideoCdBurnerEvents_Event
+	{
+		event IVideoCdBurnerEvents_OnProgressEventHandler OnProgress;
+
+		event IVideoCdBurnerEvents_OnBufferEventHandler OnBuffer;
+
+		event IVideoCdBurnerEvents_OnTestWriteDisabledEventHandler OnTestWriteDisabled;
+	}
+
+	/// <summary>
+	/// Coclass interface with the GUID of IImageBurner; new ImageBurner() creates ImageBurnerClass.
+	/// </summary>
+	[Guid("87027BAD-8E8F-4409-914F-DBE0BEAB1DAD"), ComImport, CoClass(typeof(ImageBurnerClass))]
+	public interface ImageBurner : IImageBurner, IImageBurnerEvents_Event
+	{
+	}
+
+	/// <summary>
 	/// FCanCreate lets the class be created with new, which makes the runtime create the native
 	/// object from the class GUID. ComSourceInterfaces names the event interface by full name,
 	/// ending the list with a double null, so the runtime can connect the OnProgress, OnBuffer and
@@ -243,6 +287,12 @@ namespace MisaFen.StarBurnX
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(10)]
 		public virtual extern void Verify();
+
+		public virtual extern event IImageBurnerEvents_OnProgressEventHandler OnProgress;
+
+		public virtual extern event IImageBurnerEvents_OnBufferEventHandler OnBuffer;
+
+		public virtual extern event IImageBurnerEvents_OnTestWriteDisabledEventHandler OnTestWriteDisabled;
 	}
 
 	/// <summary>
@@ -420,6 +470,14 @@ namespace MisaFen.StarBurnX
 	}
 
 	/// <summary>
+	/// Coclass interface with the GUID of ISessions; new Sessions() creates SessionsClass.
+	/// </summary>
+	[Guid("9CAACAB0-6D9B-476C-88CE-5359DEC7CFBD"), ComImport, CoClass(typeof(SessionsClass))]
+	public interface Sessions : ISessions
+	{
+	}
+
+	/// <summary>
 	/// Not marked FCanCreate, unlike the burner classes and StarBurnXClass; it enumerates through
 	/// the same custom-marshaled DispId -4 member as ISessions.
 	/// </summary>
@@ -431,6 +489,14 @@ namespace MisaFen.StarBurnX
 		[return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
 		[DispId(-4)]
 		public virtual extern IEnumerator GetEnumerator();
+	}
+
+	/// <summary>
+	/// Coclass interface with the GUID of IStarBurnX; new StarBurnX() creates StarBurnXClass.
+	/// </summary>
+	[Guid("9A7FED2D-C4DB-4A40-B1EA-4B8301CA3242"), ComImport, CoClass(typeof(StarBurnXClass))]
+	public interface StarBurnX : IStarBurnX
+	{
 	}
 
 	/// <summary>
@@ -454,6 +520,14 @@ namespace MisaFen.StarBurnX
 	}
 
 	/// <summary>
+	/// Coclass interface with the GUID of ISuperVideoCdBurner; new SuperVideoCdBurner() creates SuperVideoCdBurnerClass.
+	/// </summary>
+	[Guid("713E6E1D-CA5A-4F39-AE45-9E38B6230523"), ComImport, CoClass(typeof(SuperVideoCdBurnerClass))]
+	public interface SuperVideoCdBurner : ISuperVideoCdBurner, ISuperVideoCdBurnerEvents_Event
+	{
+	}
+
+	/// <summary>
 	/// Creatable wrapper whose events come from ISuperVideoCdBurnerEvents; Cancel and Burn forward
 	/// by DispIds 4 and 7.
 	/// </summary>
@@ -467,6 +541,20 @@ namespace MisaFen.StarBurnX
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(7)]
 		public virtual extern void Burn([In] bool TestBurn);
+
+		public virtual extern event ISuperVideoCdBurnerEvents_OnProgressEventHandler OnProgress;
+
+		public virtual extern event ISuperVideoCdBurnerEvents_OnBufferEventHandler OnBuffer;
+
+		public virtual extern event ISuperVideoCdBurnerEvents_OnTestWriteDisabledEventHandler OnTestWriteDisabled;
+	}
+
+	/// <summary>
+	/// Coclass interface with the GUID of ITracks; new Tracks() creates TracksClass.
+	/// </summary>
+	[Guid("9D2BEF4C-D90B-4172-90AF-A7A31890434F"), ComImport, CoClass(typeof(TracksClass))]
+	public interface Tracks : ITracks
+	{
 	}
 
 	/// <summary>
@@ -483,6 +571,14 @@ namespace MisaFen.StarBurnX
 	}
 
 	/// <summary>
+	/// Coclass interface with the GUID of IVideoCdBurner; new VideoCDBurner() creates VideoCDBurnerClass.
+	/// </summary>
+	[Guid("C96DD911-8CB1-49F2-A1E6-4721EEEB293E"), ComImport, CoClass(typeof(VideoCDBurnerClass))]
+	public interface VideoCDBurner : IVideoCdBurner, IVideoCdBurnerEvents_Event
+	{
+	}
+
+	/// <summary>
 	/// The class name spells CD in capitals while its interfaces use Cd; it still forwards Cancel
 	/// and Burn by DispIds 4 and 7 and raises events from IVideoCdBurnerEvents.
 	/// </summary>
@@ -496,5 +592,11 @@ namespace MisaFen.StarBurnX
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(7)]
 		public virtual extern void Burn([In] bool TestBurn);
+
+		public virtual extern event IVideoCdBurnerEvents_OnProgressEventHandler OnProgress;
+
+		public virtual extern event IVideoCdBurnerEvents_OnBufferEventHandler OnBuffer;
+
+		public virtual extern event IVideoCdBurnerEvents_OnTestWriteDisabledEventHandler OnTestWriteDisabled;
 	}
 }
