@@ -76,8 +76,10 @@ namespace MisaFen.StarBurnX
 	public delegate void IImageBurnerEvents_OnTestWriteDisabledEventHandler();
 
 	/// <summary>
-	/// Managed events of IImageBurnerEvents, with the handler types declared above.
+	/// Managed events of IImageBurnerEvents, with the handler types declared above; the runtime routes
+	/// += and -= to the provider named in ComEventInterface, created with the native object.
 	/// </summary>
+	[ComVisible(false), ComEventInterface(typeof(IImageBurnerEvents), typeof(IImageBurnerEvents_EventProvider))]
 	public interface IImageBurnerEvents_Event
 	{
 		event IImageBurnerEvents_OnProgressEventHandler OnProgress;
@@ -173,8 +175,10 @@ namespace MisaFen.StarBurnX
 	public delegate void ISuperVideoCdBurnerEvents_OnTestWriteDisabledEventHandler();
 
 	/// <summary>
-	/// Managed events of ISuperVideoCdBurnerEvents, with the handler types declared above.
+	/// Managed events of ISuperVideoCdBurnerEvents, with the handler types declared above; the runtime routes
+	/// += and -= to the provider named in ComEventInterface, created with the native object.
 	/// </summary>
+	[ComVisible(false), ComEventInterface(typeof(ISuperVideoCdBurnerEvents), typeof(ISuperVideoCdBurnerEvents_EventProvider))]
 	public interface ISuperVideoCdBurnerEvents_Event
 	{
 		event ISuperVideoCdBurnerEvents_OnProgressEventHandler OnProgress;
@@ -244,8 +248,10 @@ namespace MisaFen.StarBurnX
 	public delegate void IVideoCdBurnerEvents_OnTestWriteDisabledEventHandler();
 
 	/// <summary>
-	/// Managed events of IVideoCdBurnerEvents, with the handler types declared above.
+	/// Managed events of IVideoCdBurnerEvents, with the handler types declared above; the runtime routes
+	/// += and -= to the provider named in ComEventInterface, created with the native object.
 	/// </summary>
+	[ComVisible(false), ComEventInterface(typeof(IVideoCdBurnerEvents), typeof(IVideoCdBurnerEvents_EventProvider))]
 	public interface IVideoCdBurnerEvents_Event
 	{
 		event IVideoCdBurnerEvents_OnProgressEventHandler OnProgress;
