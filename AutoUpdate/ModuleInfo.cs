@@ -1,9 +1,3 @@
-#region
-
-using System.Xml.XPath;
-
-#endregion
-
 namespace AutoUpdate
 {
     /// <summary>
